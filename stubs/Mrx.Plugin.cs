@@ -28,10 +28,8 @@ namespace Mrx.Plugin
             Plines[id] = Array.ConvertAll(Plines[id], p => new Point(p.X * c - p.Y * s, p.X * s + p.Y * c, p.Z));
         }
 
-        public static void ObjectMove(ulong id, Point from, Point to)
-        {
+        public static void ObjectMove(ulong id, Point from, Point to) =>
             Plines[id] = Array.ConvertAll(Plines[id], p => new Point(p.X + to.X - from.X, p.Y + to.Y - from.Y, p.Z + to.Z - from.Z));
-        }
     }
 
     public static class Tools
