@@ -12,9 +12,9 @@ namespace DrawMethod_WFHPz
             // Registers this class under the single method name "WFHPz"; the returned delegate
             // receives string inputs, numeric inputs and the list that collects created object
             // ids.
-            return (new string[] {"WFHPz" },test);
+            return (new string[] {"WFHPz" },Draw);
         }
-        private void test(Dictionary<string, string> s, Dictionary<string, double> d, List<ulong> tempIds)
+        private void Draw(Dictionary<string, string> s, Dictionary<string, double> d, List<ulong> tempIds)
         {
             // An empty numeric dictionary means no values were given, so drawing is handed to the
             // shared road builder instead.
