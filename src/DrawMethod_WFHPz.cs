@@ -46,20 +46,20 @@ namespace DrawMethod_WFHPz
                 new Point(-W1-W2,0,-5+h4+H2),
                 new Point(-W1-W2,0,-5+h4+H2+h5)
             };
-            var id_spline = CCreateObject.CreatePline(ref points[0], points.Length, true);
+            var id_pline = CCreateObject.CreatePline(ref points[0], points.Length, true);
             //设置在xoy坐标系下的角度
-            CCreateObject.ObjectTransform_Z(id_spline, beiPiAngle + rightAngle - (Math.PI / 2));
-            CCreateObject.ObjectMove(id_spline, new Point(0, 0, 0), new Point(x, y, z));
+            CCreateObject.ObjectTransform_Z(id_pline, beiPiAngle + rightAngle - (Math.PI / 2));
+            CCreateObject.ObjectMove(id_pline, new Point(0, 0, 0), new Point(x, y, z));
             // Every input, string or numeric, is written as XData on the outline.
             foreach (var item in s)
             {
-                Tools.AddXData(id_spline, item.Key, item.Value);
+                Tools.AddXData(id_pline, item.Key, item.Value);
             }
             foreach (var item in d)
             {
-                Tools.AddXData(id_spline, item.Key, item.Value.ToString());
+                Tools.AddXData(id_pline, item.Key, item.Value.ToString());
             }
-            tempIds.Add(id_spline);
+            tempIds.Add(id_pline);
         }
     }
 }
