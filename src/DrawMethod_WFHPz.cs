@@ -35,9 +35,9 @@ namespace DrawMethod_WFHPz
             double x = d["x"];
             double y = d["y"];
             double z = d["z"];
-            double beiPiAngle = d["北偏角"];
+            double northDeflection = d["北偏角"];
             // 北偏角 is used as radians while 右偏角 arrives in degrees and is converted here.
-            double rightAngle = d["右偏角"] * Math.PI / 180;//沿道路行驶方向向右偏转的角度
+            double rightDeflection = d["右偏角"] * Math.PI / 180;//沿道路行驶方向向右偏转的角度
 
             Point[] points = new Point[4]
             {
@@ -48,7 +48,7 @@ namespace DrawMethod_WFHPz
             };
             var id_pline = CCreateObject.CreatePline(ref points[0], points.Length, true);
             //设置在xoy坐标系下的角度
-            CCreateObject.ObjectTransform_Z(id_pline, beiPiAngle + rightAngle - (Math.PI / 2));
+            CCreateObject.ObjectTransform_Z(id_pline, northDeflection + rightDeflection - (Math.PI / 2));
             CCreateObject.ObjectMove(id_pline, new Point(0, 0, 0), new Point(x, y, z));
             // Every input, string or numeric, is written as XData on the outline.
             foreach (var item in s)
